@@ -18,10 +18,13 @@ namespace WelbeVel.UI.Api{
             _text = GetComponent<Text>();
         }
         /// <summary>
-        /// Subclasses may override; the string is assigned to the Text unchanged.
+        /// Subclasses may override; the string is assigned to the Text unchanged, then listeners
+        /// hear the text.
         /// </summary>
         public virtual void SetText(string text){
             _text.text = text;
+            if( OnValueChangedEvent != null )
+                OnValueChangedEvent( text );
         }
     }
 }

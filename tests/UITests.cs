@@ -59,10 +59,13 @@ namespace WelbeVel.UI.Tests{
         }
 
         [Fact]
-        public void SetTextSetsTheLabel(){
+        public void SetTextSetsTheLabelThenListenersHearIt(){
             var label = new GameObject().AddComponent<TextBase>();
+            string heard = null;
+            label.OnValueChangedEvent += text => heard = text + " / " + label.TextComponent.text;
             label.SetText( "the new text" );
             Assert.Equal( "the new text", label.TextComponent.text );
+            Assert.Equal( "the new text / the new text", heard );
         }
 
         [Fact]
