@@ -22,7 +22,7 @@ button.SetState( false );
 Console.WriteLine( "-- press while off (nothing is heard)" );
 button.ButtonComponent.onClick.Invoke();
 Console.WriteLine( "-- flip the sound toggle" );
-sound.ToggleComponent.isOn = !sound.ToggleComponent.isOn;
+sound.ToggleComponent.onValueChanged.Invoke( true );
 Console.WriteLine( "-- SetText and SetSprite" );
 label.SetText( "Hello" );
 icon.SetSprite( new Sprite() );

@@ -42,9 +42,9 @@ namespace WelbeVel.UI.Tests{
         public void ValueChangeRunsOnValueChangedThenListenersOnlyWhileOn(){
             var toggle = new GameObject().AddComponent<GameToggle>();
             toggle.OnValueChangedEvent += isOn => toggle.Log.Add( "listener " + isOn );
-            toggle.ToggleComponent.isOn = true;
+            toggle.ToggleComponent.onValueChanged.Invoke( true );
             toggle.SetState( false );
-            toggle.ToggleComponent.isOn = false;
+            toggle.ToggleComponent.onValueChanged.Invoke( false );
             Assert.Equal( new[]{ "OnValueChanged True", "listener True" }, toggle.Log );
         }
 

@@ -107,19 +107,6 @@ namespace UnityEngine.UI{
 
     public class Toggle : Component{
         public readonly UnityEvent<bool> onValueChanged = new UnityEvent<bool>();
-        bool _isOn;
-
-        /// <summary>
-        /// A change invokes onValueChanged with the new value.
-        /// </summary>
-        public bool isOn{
-            get{ return _isOn; }
-            set{
-                if( _isOn == value ) return;
-                _isOn = value;
-                onValueChanged.Invoke( value );
-            }
-        }
     }
 
     public class Text : Component{
